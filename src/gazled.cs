@@ -1,0 +1,68 @@
+using UnityEngine;
+
+ /// <summary>
+ /// Forward control like gaz, with the keyboard read before touches.
+ /// </summary>
+ public class gazled : MonoBehaviour {
+
+	protected CarControl m_CarControl; // Reference to CarControl
+	public GUITexture gas;
+	public GUITexture gas2;
+	public GameObject arkaled1;
+	public GameObject arkaled2;
+
+	public void Awake()
+	{
+		gas2.enabled = false;
+		m_CarControl = GetComponent(typeof(CarControl)) as CarControl;
+	}
+	
+	
+	// Hız Kontrolü
+	public void Update()
+	{
+		if(Input.GetKeyDown(KeyCode.W))
+		{
+			gas.enabled = false;
+			gas2.enabled = true;
+			m_CarControl.gearInput = 1;
+			m_CarControl.motorInput = 1;
+			m_CarControl.brakeInput = 0;
+			arkaled1.SetActive(false);
+			arkaled2.SetActive(false);}
+		else if(Input.GetKeyUp(KeyCode.W))
+		{
+			gas.enabled = true;
+			gas2.enabled = false;
+			m_CarControl.gearInput = 0;
+			m_CarControl.motorInput = 0;
+			m_CarControl.brakeInput = 0;
+			arkaled1.SetActive(false);
+			arkaled2.SetActive(false);}
+
+		// Touches come last, so one over the button overrides a W edge in the same frame.
+		foreach(Touch touch in Input.touches){
+			if(touch.phase == TouchPhase.Stationary && gas.HitTest(touch.position))
+			{
+				gas.enabled = false;
+				gas2.enabled = true;
+				m_CarControl.gearInput = 1;
+				m_CarControl.motorInput = 1;
+				m_CarControl.brakeInput = 0;
+				arkaled1.SetActive(false);
+				arkaled2.SetActive(false);}
+			else if(touch.phase == TouchPhase.Ended && gas.HitTest(touch.position))
+			{
+				// Release needs Ended over the button; both rear lights stay off in either state.
+				gas.enabled = true;
+				gas2.enabled = false;
+				m_CarControl.gearInput = 0;
+				m_CarControl.motorInput = 0;
+				m_CarControl.brakeInput = 0;
+				arkaled1.SetActive(false);
+				arkaled2.SetActive(false);}}
+
+	}
+
+
+}
