@@ -231,7 +231,11 @@ public class MainMenu : MonoBehaviour
 				optons = false;
 				mainmenu = true;
 			}
+			if (GUI.Button(new Rect((Screen.width - 200)/2, Screen.height - 102, 200, 50), volume,Buttonz)) {
+				Audiob = true;
+			}
 		}
+		Main();
 		
 	
 	

@@ -15,8 +15,8 @@ public class WayPoint : MonoBehaviour {
 	}
 	public void Awake()
 	{
-		// Only a start-flagged point with no next point becomes the shared start.
-		if(!next && isStart)
+		// A start-flagged point becomes the shared start.
+		if(isStart)
 			start = this;
 	}
 	public void OnDrawGizmos()
