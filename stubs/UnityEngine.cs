@@ -20,7 +20,6 @@ namespace UnityEngine {
 			if (lengths == 0) return 0;
 			return (float)(Math.Acos(Math.Clamp((a.x * b.x + a.y * b.y) / lengths, -1, 1)) * 180 / Math.PI);
 		}
-		public override string ToString() => $"({x:0.##}, {y:0.##})";
 	}
 
 	public struct Vector3 {
@@ -63,7 +62,7 @@ namespace UnityEngine {
 		public GameObject(string name) { this.name = name; transform = AddComponent<Transform>(); }
 		public void SetActive(bool value) { activeSelf = value; }
 		public T AddComponent<T>() where T : Component, new() {
-			T c = new T { gameObject = this, name = name };
+			T c = new T { gameObject = this };
 			components.Add(c);
 			return c;
 		}
@@ -118,7 +117,6 @@ namespace UnityEngine {
 		}
 	}
 
-	[AttributeUsage(AttributeTargets.Class)]
 	public class ExecuteInEditMode : Attribute { }
 
 	public class Texture2D : Object { }
@@ -171,7 +169,7 @@ namespace UnityEngine {
 	}
 
 	public static class QualitySettings {
-		public static string[] names = { "Fastest", "Fast", "Simple", "Good", "Beautiful", "Fantastic" };
+		public static string[] names = new string[0];
 	}
 
 	// What the scripts asked of the application, kept for the host to read.
