@@ -6,7 +6,6 @@
 //   wait SECONDS                    a frame of that many seconds
 //   enter NAME                      an object of that name enters the pedestrian's trigger
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;

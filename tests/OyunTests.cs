@@ -34,12 +34,13 @@ public class OyunTests {
 	string Durum() => $"{car.gearInput} {car.motorInput} {car.brakeInput} {car.handbrakeInput} " +
 		$"led {arkaled1.activeSelf} {arkaled2.activeSelf} doku {dugme.enabled} {basili.enabled}";
 
+	// The wheel's centre in touch points: its side is Screen.width / 3.3, 10 px from the left, 5 from the bottom.
+	static readonly Vector2 merkez = new Vector2(10 + Screen.width / 6.6f, 5 + Screen.width / 6.6f);
+
 	[Fact]
 	public void Direksiyon_TurnsWithTheFingerAndSpringsBack() {
 		Direksiyon d = araba.AddComponent<Direksiyon>();
 		Host.Load(new[] { araba });
-		float ebat = Screen.width / 3.3f;
-		Vector2 merkez = new Vector2(10 + ebat / 2, 5 + ebat / 2);
 		Dokun(TouchPhase.Began, merkez.x, merkez.y + 100);
 		Kare();
 		Dokun(TouchPhase.Moved, merkez.x + 100, merkez.y);
@@ -56,8 +57,6 @@ public class OyunTests {
 		Direksiyon d = araba.AddComponent<Direksiyon>();
 		d.maksimumDonusAcisi = 60;
 		Host.Load(new[] { araba });
-		float ebat = Screen.width / 3.3f;
-		Vector2 merkez = new Vector2(10 + ebat / 2, 5 + ebat / 2);
 		Dokun(TouchPhase.Began, 400, 400);
 		Kare();
 		Assert.Equal(0, d.EgimiAl());
@@ -250,8 +249,8 @@ public class OyunTests {
 		Assert.Equal(0, a.CalculateTargetPosition(new Vector3(7, 0, 0)).x);
 	}
 
-	static int Skorlar() => olsay.skor + olsay2.skor + olsay3.skor + olsay4.skor + olsay5.skor +
-		olsay6.skor + olsay7.skor + olsay8.skor + olsay9.skor + olsay10.skor;
+	static int[] Skorlar() => new[] { olsay.skor, olsay2.skor, olsay3.skor, olsay4.skor, olsay5.skor,
+		olsay6.skor, olsay7.skor, olsay8.skor, olsay9.skor, olsay10.skor };
 
 	[Fact]
 	public void Adamcarp_KnownNamesKnockDownAndScore() {
@@ -261,14 +260,13 @@ public class OyunTests {
 		Host.Load(new[] { yaya });
 		Assert.True(ac.adam.activeSelf);
 		Assert.False(ac.ol.activeSelf);
-		int once = Skorlar(), olsay10Once = olsay10.skor;
+		int[] once = Skorlar();
 		yaya.SendMessage("OnTriggerEnter", new GameObject("Araba").AddComponent<Collider>());
 		Assert.Equal(once, Skorlar());
 		Assert.True(ac.adam.activeSelf);
 		foreach (string ad in new[] { "Player", "kursun(Clone)", "kursuns(Clone)" })
 			yaya.SendMessage("OnTriggerEnter", new GameObject(ad).AddComponent<Collider>());
-		Assert.Equal(once + 30, Skorlar());
-		Assert.Equal(olsay10Once + 3, olsay10.skor);
+		Assert.Equal(System.Array.ConvertAll(once, s => s + 3), Skorlar());
 		Assert.False(ac.adam.activeSelf);
 		Assert.True(ac.ol.activeSelf);
 	}
