@@ -220,9 +220,10 @@ public class MainMenu : MonoBehaviour
 	  alpha = Mathf.Clamp01(alpha);
 	  // Fadein texture
 	  GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
-	  // GUI.color keeps this alpha, so the back button below is drawn with the same transparency.
 	  GUI.depth = drawDepth;
 	  GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeOutTexture);
+	  // Opaque again, so the buttons below are not drawn with the overlay's transparency.
+	  GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, 1);
 	    //Option için butonlar
 		if (optons) {
 			// Cleared on every GUI pass so the main buttons stay hidden while options are open.

@@ -10,8 +10,8 @@ public class WayPoint : MonoBehaviour {
 
 	public Vector3 CalculateTargetPosition (Vector3 position)
 	{
-		// Within 6 units of this point, the target moves on to the next point.
-		return Vector3.Distance(transform.position, position) < 6 ? next.transform.position : transform.position;
+		// Within 6 units of this point, the target moves on to the next point, if there is one.
+		return Vector3.Distance(transform.position, position) < 6 && next ? next.transform.position : transform.position;
 	}
 	public void Awake()
 	{

@@ -11,6 +11,7 @@ using UnityEngine;
 	public GameObject arkaled2;
 	public GUITexture fn;
 	public GUITexture elfren2;
+	int parmak = -1; // The finger holding the button
 	
 	public void Awake()
 	{
@@ -27,6 +28,7 @@ using UnityEngine;
 			// button does nothing.
 			if(touch.phase == TouchPhase.Stationary && fn.HitTest(touch.position))
 			{
+				parmak = touch.fingerId;
 				fn.enabled = false;
 				elfren2.enabled = true;
 				m_CarControl.gearInput = 0;
@@ -35,8 +37,9 @@ using UnityEngine;
 				m_CarControl.handbrakeInput = 1;
 				arkaled1.SetActive(true);
 				arkaled2.SetActive(false);}
-			else if(touch.phase == TouchPhase.Ended && fn.HitTest(touch.position))
+			else if((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && (fn.HitTest(touch.position) || touch.fingerId == parmak))
 			{
+				parmak = -1;
 				fn.enabled = true;
 				elfren2.enabled = false;
 				m_CarControl.gearInput = 0;

@@ -10,6 +10,7 @@ public class elfrenled : MonoBehaviour {
 	public GameObject arkaled2;
 	public GUITexture elfren;
 	public GUITexture elfren2;
+	int parmak = -1; // The finger holding the button
 	
 	public void Awake()
 	{
@@ -44,10 +45,11 @@ public class elfrenled : MonoBehaviour {
 			arkaled2.SetActive(false);}
 
 		foreach(Touch touch in Input.touches){
-			// Release happens only on Ended while over the button; a finger slid off leaves the
-			// brake inputs set.
+			// Release happens when a touch ends or is cancelled over the button, or the finger that
+			// held it ends or is cancelled anywhere.
 			if(touch.phase == TouchPhase.Stationary && elfren.HitTest(touch.position))
 			{
+				parmak = touch.fingerId;
 				elfren.enabled = false;
 				elfren2.enabled = true;
 				m_CarControl.gearInput = 0;
@@ -56,8 +58,9 @@ public class elfrenled : MonoBehaviour {
 				m_CarControl.handbrakeInput = 1;
 				arkaled1.SetActive(true);
 				arkaled2.SetActive(false);}
-			else if(touch.phase == TouchPhase.Ended && elfren.HitTest(touch.position))
+			else if((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && (elfren.HitTest(touch.position) || touch.fingerId == parmak))
 			{
+				parmak = -1;
 				elfren.enabled = true;
 				elfren2.enabled = false;
 				m_CarControl.gearInput = 0;

@@ -10,6 +10,7 @@ using UnityEngine;
 
 	public GUITexture fo;
 	public GUITexture fren2;
+	int parmak = -1; // The finger holding the button
 	public GameObject arkaled1;
 	public GameObject arkaled2;
 		
@@ -24,10 +25,11 @@ using UnityEngine;
 	public void Update()
 	{
 		foreach(Touch touch in Input.touches){
-			// Only Stationary touches engage; Ended over the button resets gear, motor and brake
-			// to 0 and turns both lights off.
+			// Only Stationary touches engage; a touch ended over the button, or the holding finger ended
+			// or cancelled anywhere, resets gear, motor and brake to 0 and turns both lights off.
 			if(touch.phase == TouchPhase.Stationary && fo.HitTest(touch.position))
 			{
+				parmak = touch.fingerId;
 				fo.enabled = false;
 				fren2.enabled = true;
 				arkaled1.SetActive(false);
@@ -35,8 +37,9 @@ using UnityEngine;
 				m_CarControl.brakeInput = 0;
 				m_CarControl.motorInput = 1;
 				m_CarControl.gearInput = -1;}
-			else if(touch.phase == TouchPhase.Ended && fo.HitTest(touch.position))
+			else if((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && (fo.HitTest(touch.position) || touch.fingerId == parmak))
 			{
+				parmak = -1;
 				fo.enabled = true;
 				fren2.enabled = false;
 				arkaled1.SetActive(false);

@@ -12,6 +12,7 @@ public class frenled : MonoBehaviour {
 	public GameObject arkaled2;
 	public GUITexture fren ;
 	public GUITexture fren2;
+	int parmak = -1; // The finger holding the button
 
 
 	public void Awake()
@@ -46,10 +47,11 @@ public class frenled : MonoBehaviour {
 			arkaled2.SetActive(false);}
 
 		foreach(Touch touch in Input.touches){
-			// Releasing needs Ended over the button; lifting the finger elsewhere keeps reverse
-			// applied.
+			// Releasing needs Ended over the button, or the finger that held it lifted or cancelled
+			// anywhere.
 			if(touch.phase == TouchPhase.Stationary && fren.HitTest(touch.position))
 			{
+				parmak = touch.fingerId;
 				fren.enabled = false;
 				fren2.enabled = true;
 				m_CarControl.brakeInput = 0;
@@ -57,8 +59,9 @@ public class frenled : MonoBehaviour {
 				m_CarControl.gearInput = -1;
 				arkaled1.SetActive(false);
 				arkaled2.SetActive(true);}
-			else if(touch.phase == TouchPhase.Ended && fren.HitTest(touch.position))
+			else if((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && (fren.HitTest(touch.position) || touch.fingerId == parmak))
 			{
+				parmak = -1;
 				fren.enabled = true;
 				fren2.enabled = false;
 				m_CarControl.gearInput = 0;

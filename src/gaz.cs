@@ -9,6 +9,7 @@ using UnityEngine;
 	protected CarControl m_CarControl; // Reference to CarControl
 	public GUITexture gas;
 	public GUITexture gas2;
+	int parmak = -1; // The finger holding the button
 	public GameObject arkaled1;
 	public GameObject arkaled2;
 
@@ -26,6 +27,7 @@ using UnityEngine;
 			// Stationary, not Began, engages, so the first frame of a press has no effect.
 			if(touch.phase == TouchPhase.Stationary && gas.HitTest(touch.position))
 			{
+				parmak = touch.fingerId;
 				gas.enabled = false;
 				gas2.enabled = true;
 				m_CarControl.gearInput = 1;
@@ -33,8 +35,9 @@ using UnityEngine;
 				m_CarControl.brakeInput = 0;
 				arkaled1.SetActive(false);
 				arkaled2.SetActive(false);}
-			else if(touch.phase == TouchPhase.Ended && gas.HitTest(touch.position))
+			else if((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && (gas.HitTest(touch.position) || touch.fingerId == parmak))
 			{
+				parmak = -1;
 				gas.enabled = true;
 				gas2.enabled = false;
 				m_CarControl.gearInput = 0;

@@ -8,6 +8,7 @@ using UnityEngine;
 	protected CarControl m_CarControl; // Reference to CarControl
 	public GUITexture gas;
 	public GUITexture gas2;
+	int parmak = -1; // The finger holding the button
 	public GameObject arkaled1;
 	public GameObject arkaled2;
 
@@ -44,6 +45,7 @@ using UnityEngine;
 		foreach(Touch touch in Input.touches){
 			if(touch.phase == TouchPhase.Stationary && gas.HitTest(touch.position))
 			{
+				parmak = touch.fingerId;
 				gas.enabled = false;
 				gas2.enabled = true;
 				m_CarControl.gearInput = 1;
@@ -51,9 +53,11 @@ using UnityEngine;
 				m_CarControl.brakeInput = 0;
 				arkaled1.SetActive(false);
 				arkaled2.SetActive(false);}
-			else if(touch.phase == TouchPhase.Ended && gas.HitTest(touch.position))
+			else if((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && (gas.HitTest(touch.position) || touch.fingerId == parmak))
 			{
-				// Release needs Ended over the button; both rear lights stay off in either state.
+				// Release needs Ended over the button or the holding finger ended or cancelled anywhere;
+				// both rear lights stay off in either state.
+				parmak = -1;
 				gas.enabled = true;
 				gas2.enabled = false;
 				m_CarControl.gearInput = 0;

@@ -74,14 +74,14 @@ public class OyunTests {
 		Assert.Equal(0, d.EgimiAl());
 	}
 
-	// Presses the button and lets it go, by the key where one is given, else by a touch on it;
-	// gives the state after each.
-	string[] BasBirak(KeyCode? tus) {
+	// Presses the button and lets it go, by the key where one is given, else by a touch on it
+	// that ends in the phase birak at x; gives the state after each.
+	string[] BasBirak(KeyCode? tus, TouchPhase birak = TouchPhase.Ended, float x = 650) {
 		Host.Load(new[] { araba });
 		if (tus == null) Dokun(TouchPhase.Stationary); else Input.keysDown.Add(tus.Value);
 		Kare();
 		string basinca = Durum();
-		if (tus == null) Dokun(TouchPhase.Ended); else Input.keysUp.Add(tus.Value);
+		if (tus == null) Dokun(birak, x); else Input.keysUp.Add(tus.Value);
 		Kare();
 		return new[] { basinca, Durum() };
 	}
@@ -99,6 +99,13 @@ public class OyunTests {
 		string[] ileri = { "1 1 0 0 led False False doku False True", "0 0 0 0 led False False doku True False" };
 		Assert.Equal(ileri, BasBirak(KeyCode.W));
 		Assert.Equal(ileri, BasBirak(null));
+		// The finger slid off the button and lifted there.
+		Assert.Equal(ileri, BasBirak(null, TouchPhase.Ended, 100));
+		// Another finger lifted elsewhere does not let go.
+		Input.touches = new[] { new Touch { fingerId = 0, position = new Vector2(650, 70), phase = TouchPhase.Stationary },
+			new Touch { fingerId = 1, position = new Vector2(100, 70), phase = TouchPhase.Ended } };
+		Kare();
+		Assert.Equal(ileri[0], Durum());
 	}
 
 	[Fact]
@@ -131,7 +138,9 @@ public class OyunTests {
 		YeniAraba();
 		frenled fl = araba.AddComponent<frenled>();
 		fl.fren = dugme; fl.fren2 = basili; fl.arkaled1 = arkaled1; fl.arkaled2 = arkaled2;
-		Assert.Equal(new[] { "-1 1 0 0 led False True doku False True", "0 0 0 0 led False False doku True False" }, BasBirak(null));
+		string[] geri = { "-1 1 0 0 led False True doku False True", "0 0 0 0 led False False doku True False" };
+		Assert.Equal(geri, BasBirak(null));
+		Assert.Equal(geri, BasBirak(null, TouchPhase.Canceled));
 	}
 
 	[Fact]
@@ -141,10 +150,12 @@ public class OyunTests {
 		e.fn = dugme; e.elfren2 = basili; e.arkaled1 = arkaled1; e.arkaled2 = arkaled2;
 		string[] elfrenli = { "0 0 1 1 led True False doku False True", "0 0 0 0 led False False doku True False" };
 		Assert.Equal(elfrenli, BasBirak(KeyCode.Space));
+		Assert.Equal(elfrenli, BasBirak(null, TouchPhase.Canceled, 100));
 		YeniAraba();
 		elfrenled el = araba.AddComponent<elfrenled>();
 		el.elfren = dugme; el.elfren2 = basili; el.arkaled1 = arkaled1; el.arkaled2 = arkaled2;
 		Assert.Equal(elfrenli, BasBirak(null));
+		Assert.Equal(elfrenli, BasBirak(null, TouchPhase.Ended, 100));
 	}
 
 	// The menu object with MainMenu and the objects it names.
@@ -197,6 +208,8 @@ public class OyunTests {
 		Host.Load(sahne);
 		Host.Frame(2, sahne);
 		Assert.Equal(new[] { "Geri", "Ses" }, Dugmeler());
+		// The buttons are drawn after the overlay, opaque while it fades.
+		Assert.Equal(1, GUI.color.a);
 		Tikla("Geri");
 		Host.Frame(0.02f, sahne);
 		Host.Frame(0.02f, sahne);
@@ -240,13 +253,15 @@ public class OyunTests {
 	[Fact]
 	public void WayPoint_StartAndNextTarget() {
 		WayPoint a = new GameObject("A").AddComponent<WayPoint>(), b = new GameObject("B").AddComponent<WayPoint>();
-		a.isStart = true; a.next = b; b.next = a;
+		a.isStart = true; a.next = b;
 		b.transform.position = new Vector3(10, 0, 0);
 		WayPoint.start = null;
 		Host.Load(new[] { a.gameObject, b.gameObject });
 		Assert.Same(a, WayPoint.start);
 		Assert.Equal(10, a.CalculateTargetPosition(new Vector3(3, 0, 0)).x);
 		Assert.Equal(0, a.CalculateTargetPosition(new Vector3(7, 0, 0)).x);
+		// The last point, with no next, keeps itself as the target.
+		Assert.Equal(10, b.CalculateTargetPosition(new Vector3(10, 0, 0)).x);
 	}
 
 	static int[] Skorlar() => new[] { olsay.skor, olsay2.skor, olsay3.skor, olsay4.skor, olsay5.skor,
