@@ -16,17 +16,17 @@ public class MainMenu : MonoBehaviour
 	public string newgamelevelname = "TirMap";
 	string newgame = "Araba Yakala";
 	public Texture2D reklam;
-	string options = "Drift";
+	string drift = "Drift";
 	string parking= "Parketme";
 	string konvoy= "Konvoy";
-	string clas= "Görev";
+	string mission= "Görev";
 	string exit = "Cikis";
 	string back = "Geri";
 	string volume = "Ses";
 
 	int opacity = 1;
 	bool mainmenu;
-	bool optons;
+	bool options;
 	bool start;
 	bool parkinga;
 	bool loadss;
@@ -76,7 +76,7 @@ public class MainMenu : MonoBehaviour
 		if (ismainmenu)
 			mainmenu = true;
 		else
-			optons = true;
+			options = true;
 		if (ismainmenu)
 			mainmenu = true;
 		else
@@ -195,12 +195,12 @@ public class MainMenu : MonoBehaviour
 }
 
 	
-				if (GUI.Button(new Rect(Screen.width / 2 * 0f, Screen.height / 2 *0.85f, Screen.width / 2 * 0.5f, Screen.height / 2 * 0.3f), clas,Buttonz)) {		
+				if (GUI.Button(new Rect(Screen.width / 2 * 0f, Screen.height / 2 *0.85f, Screen.width / 2 * 0.5f, Screen.height / 2 * 0.3f), mission,Buttonz)) {		
 				StartCoroutine (ApLoad7());
 	}
 	
 		
-		if (GUI.Button(new Rect(Screen.width / 2 * -0.05f, Screen.height / 2*1.2f, Screen.width / 2 * 0.5f, Screen.height / 2 * 0.3f), options,Buttonz)) {		
+		if (GUI.Button(new Rect(Screen.width / 2 * -0.05f, Screen.height / 2*1.2f, Screen.width / 2 * 0.5f, Screen.height / 2 * 0.3f), drift,Buttonz)) {		
 				StartCoroutine (ApLoad3());
 	fadeOut();
 	}
@@ -225,11 +225,11 @@ public class MainMenu : MonoBehaviour
 	  // Opaque again, so the buttons below are not drawn with the overlay's transparency.
 	  GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, 1);
 	    //Option için butonlar
-		if (optons) {
+		if (options) {
 			// Cleared on every GUI pass so the main buttons stay hidden while options are open.
 			mainmenu = false;
 			if (GUI.Button(new Rect((Screen.width - 200)/2, Screen.height - 51, 200, 50), back,Buttonz)) {
-				optons = false;
+				options = false;
 				mainmenu = true;
 			}
 			if (GUI.Button(new Rect((Screen.width - 200)/2, Screen.height - 102, 200, 50), volume,Buttonz)) {
@@ -252,7 +252,7 @@ public class MainMenu : MonoBehaviour
 		//Options için butonlar
 		if (Audiob) 
 		{
-			optons = false;
+			options = false;
 			GUI.Label (new Rect ((Screen.width - 300) / 2, (Screen.height - 200) / 2, 300, 100), volume, Textz);
 				
                 GUI.skin = Slider;
@@ -266,7 +266,7 @@ public class MainMenu : MonoBehaviour
                  1.0F);
 			 if (GUI.Button(new Rect((Screen.width- 200) / 2, Screen.height - 51, 200, 50), back,Buttonz)) {
 				Audiob = false;
-				optons = false;
+				options = false;
 				mainmenu = true;
 			}
 			
