@@ -159,10 +159,8 @@ public class MainMenu : MonoBehaviour
 	{
 	
 		
-	string[] names = QualitySettings.names;
 		
 		
-		float space = 0 ;
 		//MainMmenu için butonlar
 	if(mainmenu)
 	{

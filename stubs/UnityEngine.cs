@@ -168,10 +168,6 @@ namespace UnityEngine {
 		public static float volume = 1;
 	}
 
-	public static class QualitySettings {
-		public static string[] names = new string[0];
-	}
-
 	// What the scripts asked of the application, kept for the host to read.
 	public static class Application {
 		public static string loadedLevelName, openedURL;
