@@ -84,14 +84,14 @@ public class Direksiyon : MonoBehaviour {
 
 			if(!Mathf.Approximately(0,direksiyonEgim))
 			{
-				float swt = direksiyonDuzelmeHizi*Time.deltaTime;
+				float duzelmeMiktari = direksiyonDuzelmeHizi*Time.deltaTime;
 				// Snaps to zero instead of overshooting past it.
-				if(Mathf.Abs(swt) > Mathf.Abs(direksiyonEgim))
+				if(Mathf.Abs(duzelmeMiktari) > Mathf.Abs(direksiyonEgim))
 					direksiyonEgim = 0;
 				else if(direksiyonEgim > 0)
-					direksiyonEgim -= swt;
+					direksiyonEgim -= duzelmeMiktari;
 				else
-					direksiyonEgim += swt;
+					direksiyonEgim += duzelmeMiktari;
 			}
 			
 			
