@@ -47,8 +47,8 @@ public class frenled : MonoBehaviour {
 			arkaled2.SetActive(false);}
 
 		foreach(Touch touch in Input.touches){
-			// Releasing needs Ended over the button, or the finger that held it lifted or cancelled
-			// anywhere.
+			// Releasing needs a touch ended or cancelled over the button, or the finger that held it
+			// lifted or cancelled anywhere.
 			if(touch.phase == TouchPhase.Stationary && fren.HitTest(touch.position))
 			{
 				parmak = touch.fingerId;

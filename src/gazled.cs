@@ -55,7 +55,7 @@ using UnityEngine;
 				arkaled2.SetActive(false);}
 			else if((touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) && (gas.HitTest(touch.position) || touch.fingerId == parmak))
 			{
-				// Release needs Ended over the button or the holding finger ended or cancelled anywhere;
+				// Release needs a touch ended or cancelled over the button, or the holding finger anywhere;
 				// both rear lights stay off in either state.
 				parmak = -1;
 				gas.enabled = true;
